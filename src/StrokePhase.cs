@@ -1,0 +1,10 @@
+namespace Conconi
+{
+    public enum StrokePhase
+    {
+        Catch,
+        Drive,
+        Dwell,
+        Recovery
+    }
+}
