@@ -50,7 +50,7 @@ namespace Conconi
 
             // Try every split point i, keeping at least three points on each side. Both fits share
             // point i, and the pair with the smallest total squared deviation wins. With fewer
-            // than six points the loop never runs and _line1 stays null.
+            // than five points the loop never runs and _line1 stays null.
             for (int i = 2; i < _points.Count - 2; i++)
             {
                 var line1 = new Line(_points.GetRange(0, i + 1)); // [0..i]
