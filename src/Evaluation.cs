@@ -98,7 +98,7 @@ namespace Conconi
         {
             // The panel can paint before Load has found a split, or after the split failed.
             if (_line1 == null) return;
-            var g = graphPanel.CreateGraphics();
+            var g = e.Graphics;
             g.SmoothingMode = SmoothingMode.AntiAlias;
             g.Clear(Color.White);
             foreach (var point in _points) DrawPoint(g, point);
@@ -110,16 +110,21 @@ namespace Conconi
             g.DrawLine(p, GetX((float)_x - 10), GetY((float)_line2.Y(_x - 10)), GetX(_xMax), GetY((float)_line2.Y(_xMax)));
             g.SmoothingMode = SmoothingMode.None;
 
+            p.Dispose();
             p = new Pen(Color.Gray, 1) {DashStyle = DashStyle.Dash};
             g.DrawLine(p, GetX(_xMin), GetY((float) _y), GetX((float) _x), GetY((float) _y));
             g.DrawLine(p, GetX((float) _x), GetY(_yMin), GetX((float) _x), GetY((float) _y));
 
+            p.Dispose();
             p = new Pen(Color.Gray, 2);
             g.DrawLine(p, GetX(_xMin), GetY(_yMin) + 5, GetX(_xMin), GetY(_yMax));
             g.DrawLine(p, GetX(_xMin) - 5, GetY(_yMin), GetX(_xMax), GetY(_yMin));
-            g.DrawString(Resources.HeartRate, new Font(FontFamily.GenericSansSerif, 10), new SolidBrush(Color.Gray), GetX(_xMin) - _padding,
+            p.Dispose();
+            var font = new Font(FontFamily.GenericSansSerif, 10);
+            g.DrawString(Resources.HeartRate, font, Brushes.Gray, GetX(_xMin) - _padding,
                          GetY(_yMax));
-            g.DrawString(Resources.Power, new Font(FontFamily.GenericSansSerif, 10), new SolidBrush(Color.Gray), GetX(_xMax) - 12, GetY(_yMin) + 3);
+            g.DrawString(Resources.Power, font, Brushes.Gray, GetX(_xMax) - 12, GetY(_yMin) + 3);
+            font.Dispose();
         }
 
         private void DrawPoint(Graphics g, Interval point)
@@ -129,12 +134,13 @@ namespace Conconi
             var p = new Pen(Color.Blue, 1);
             g.DrawLine(p, x - 2, y - 2, x + 2, y + 2);
             g.DrawLine(p, x - 2, y + 2, x + 2, y - 2);
+            p.Dispose();
         }
 
         private void heartRateRest_KeyPress(object sender, KeyPressEventArgs e)
         {
-            // Only digits and control keys get through. Pasted text can still be non-numeric, and
-            // uint.Parse would then throw.
+            // Only digits and control keys get through. Pasted text can still be non-numeric; the
+            // zones are then left blank.
             if (!char.IsDigit(e.KeyChar) && !char.IsControl(e.KeyChar)) e.Handled = true;
         }
 
@@ -154,7 +160,7 @@ namespace Conconi
         /// </summary>
         private string GetInterval(decimal percent1, decimal percent2)
         {
-            var hr = uint.Parse(heartRateRest.Text);
+            if (!uint.TryParse(heartRateRest.Text, out var hr)) return string.Empty;
             decimal diff = _y - hr;
             return decimal.Round(diff*percent1/100 + hr) + " - " + decimal.Round(diff*percent2/100 + hr);
         }

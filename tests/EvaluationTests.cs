@@ -51,6 +51,11 @@ namespace Conconi.Tests
                 var zones = new[] {"reg", "exa1", "exa2", "ina", "hina", "wsa"};
                 var expected = new[] {"115 - 132", "132 - 148", "148 - 159", "159 - 168", "168 - 173", "173 - 181"};
                 for (var i = 0; i < zones.Length; i++) Assert.Equal(expected[i], Session.Find<Label>(evaluation, zones[i]).Text);
+
+                // An empty box leaves the zones blank.
+                Session.Find<TextBox>(evaluation, "heartRateRest").Text = "";
+                Session.Find<Button>(evaluation, "button1").PerformClick();
+                Assert.Equal("", Session.Find<Label>(evaluation, "reg").Text);
             }
         }
     }
