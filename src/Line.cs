@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 
 namespace Conconi
@@ -12,7 +13,6 @@ namespace Conconi
             public decimal A { get; private set; }
             public decimal B { get; private set; }
             public decimal Deviation { get; private set; } // сумма квадратов отклонений
-            private delegate decimal Func(Interval interval);
 
             public Line(ICollection<Interval> points)
             {
@@ -31,10 +31,10 @@ namespace Conconi
                 Deviation = Sum(points, i => (i.HeartRate - Y(i.AvgPower))*(i.HeartRate - Y(i.AvgPower)));
             }
 
-            private static decimal Sum(IEnumerable<Interval> points, Func partial)
+            private static decimal Sum(IEnumerable<Interval> points, Func<Interval, decimal> term)
             {
                 decimal sum = 0;
-                foreach (var interval in points) sum += partial(interval);
+                foreach (var interval in points) sum += term(interval);
                 return sum;
             }
 
