@@ -23,10 +23,9 @@ namespace Conconi
         {
             // Rest intervals are created with Power 60, so any interval at exactly 60 is treated
             // as rest and dropped, along with intervals that recorded no power.
-            var list = new List<Interval>(); // удаляем отдых и нулевые отрезки
+            _points = new List<Interval>(); // удаляем отдых и нулевые отрезки
             foreach (var interval in points)
-                if (interval.Power != 60 && interval.AvgPower != 0) list.Add(interval);
-            _points = list;
+                if (interval.Power != 60 && interval.AvgPower != 0) _points.Add(interval);
 
             InitializeComponent();
         }
