@@ -67,9 +67,9 @@ namespace Conconi
                 _deviceNumber, (ushort) _request.Count, _request.ToArray(), ref responseCountHolder, _response);
         }
 
-        public void Skip(uint i)
+        public void Skip(uint count)
         {
-            _cursor += i;
+            _cursor += count;
         }
     }
 }
